@@ -98,6 +98,30 @@ namespace BaxiTestGUI
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
+
+			Baxi = new Interop.BaxiLib.BaxiCtrl();
+			Baxi.OnDisplayText += new Interop.BaxiLib._IBaxiCtrlEvents_OnDisplayTextEventHandler(this.Baxi_OnDisplayText);
+			Baxi.OnDisplayText_V2 += new Interop.BaxiLib._IBaxiCtrlEvents_OnDisplayText_V2EventHandler(this.Baxi_OnDisplayText_V2);
+			Baxi.OnPrinterText += new Interop.BaxiLib._IBaxiCtrlEvents_OnPrinterTextEventHandler(this.Baxi_OnPrinterText);
+			Baxi.OnPrinterText_V2 += new Interop.BaxiLib._IBaxiCtrlEvents_OnPrinterText_V2EventHandler(this.Baxi_OnPrinterText_V2);
+			Baxi.OnLocalMode += new Interop.BaxiLib._IBaxiCtrlEvents_OnLocalModeEventHandler(this.Baxi_OnLocalMode);
+			Baxi.OnError += new Interop.BaxiLib._IBaxiCtrlEvents_OnErrorEventHandler(this.Baxi_OnError);
+			Baxi.OnWarning += new Interop.BaxiLib._IBaxiCtrlEvents_OnWarningEventHandler(this.Baxi_OnWarning);
+			Baxi.OnResetTimer += new Interop.BaxiLib._IBaxiCtrlEvents_OnResetTimerEventHandler(this.Baxi_OnResetTimer);
+			Baxi.OnStdRsp += new Interop.BaxiLib._IBaxiCtrlEvents_OnStdRspEventHandler(this.Baxi_OnStdRsp);
+			Baxi.OnSendDataReceived += new Interop.BaxiLib._IBaxiCtrlEvents_OnSendDataReceivedEventHandler(this.Baxi_OnSendDataReceived);
+			Baxi.OnSendDataReceived_V2 += new Interop.BaxiLib._IBaxiCtrlEvents_OnSendDataReceived_V2EventHandler(this.Baxi_OnSendDataReceived_V2);
+			Baxi.OnJsonReceived += new Interop.BaxiLib._IBaxiCtrlEvents_OnJsonReceivedEventHandler(this.Baxi_OnJsonReceived);
+
+			formAdmin = new FormAdmin();
+			formTransferAmount = new FormTransferAmount();
+			formSendData = new FormSendData();
+			formSendJson = new FormSendJSON();
+			formTLD = new FormTLD();
+			formSetManualCardData = new FormSetManualCardData();
+			formDeviceAttributes = new FormDeviceAttributes(Baxi);
+			formSetMsgRouterParams = new FormSetMsgRouterParams();
+			formProperties = new FormProperties();
 		}
 	
 		/// <summary>
