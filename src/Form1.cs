@@ -122,6 +122,13 @@ namespace BaxiTestGUI
 			formDeviceAttributes = new FormDeviceAttributes(Baxi);
 			formSetMsgRouterParams = new FormSetMsgRouterParams();
 			formProperties = new FormProperties();
+
+			// The Get Property list offers every readable property of the control.
+			foreach (System.Reflection.PropertyInfo property in typeof(Interop.BaxiLib.IBaxiCtrl).GetProperties())
+			{
+				if (property.CanRead)
+					comboBox1.Items.Add(property.Name);
+			}
 		}
 	
 		/// <summary>
@@ -965,6 +972,10 @@ namespace BaxiTestGUI
 
         private void buttonGetProperty_Click(object sender, EventArgs e)
         {
+            if (comboBox1.SelectedItem == null)
+                return;
+            object value = typeof(Interop.BaxiLib.IBaxiCtrl).GetProperty(comboBox1.SelectedItem.ToString()).GetValue(Baxi, null);
+            textBoxGetProperty.Text = Convert.ToString(value);
         }
 
         private void Baxi_OnError()
