@@ -44,7 +44,7 @@ namespace BaxiTestGUI.Tests
 		/// </summary>
 		public void Click(string name)
 		{
-			object item = Form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+			object item = Get<object>(name);
 			if (item is ToolStripItem)
 				((ToolStripItem)item).PerformClick();
 			else
