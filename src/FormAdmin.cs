@@ -380,12 +380,12 @@ namespace BaxiTestGUI
 		}
 
 		/// <summary>
-		/// The code set here is "3135", the same value the Balance option writes.
+		/// "313C", the next code after Finish's "313B"; no other option writes it.
 		/// </summary>
 		private void radioButtonTestComms_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (radioButtonTestComms.Checked)
-				textBoxAdmCode.Text = "3135";		
+				textBoxAdmCode.Text = "313C";		
 		}
 
 		/// <summary>

@@ -69,6 +69,14 @@ namespace BaxiTestGUI.Tests
 				ui.Click("buttonAdministration");
 				Assert.Contains("Administration 3136 operator 77", ui.Text(Display));
 				Assert.Contains("Approved: 1\nSum: 1", ui.Text(Print));
+
+				ui.Answer("formAdmin", dialog =>
+				{
+					Ui.Set(dialog, "radioButtonTestComms", null);
+					Ui.Press(dialog, "buttonOK");
+				});
+				ui.Click("buttonAdministration");
+				Assert.Contains("Administration 313C operator 77", ui.Text(Display));
 			}
 		}
 
