@@ -115,7 +115,7 @@ namespace BaxiTestGUI
         private void buttonSetLanguage_Click(object sender, EventArgs e)
         {
             // TLD 0
-            textBoxTLD.Text = this.textBoxTLD.Text + "1012" + _us + "0000" + _us + _rs;
+            textBoxTLD.Text = this.textBoxTLD.Text + "1014" + _us + "0000" + _us + _rs;
         }
     }
 }
