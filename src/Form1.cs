@@ -838,12 +838,12 @@ namespace BaxiTestGUI
             int result = 0;
             try
             {
-                // On a COM error the result stays 0 and that value is shown.
+                // On a COM error its error code is shown as the result.
                 result = Baxi.Open();
             }
             catch (System.Runtime.InteropServices.COMException ex)
             {
-                int err = ex.ErrorCode;
+                result = ex.ErrorCode;
             }
             this.textBoxResult.Text = (result).ToString();
         }
