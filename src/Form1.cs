@@ -1469,6 +1469,11 @@ namespace BaxiTestGUI
 
             // Creates two extra control instances on separate COM ports, each with its own log
             // folder so their logs do not mix. These instances are separate from the main Baxi.
+            // Those of an earlier click are closed first, so their ports are free again.
+            if (Baxi1 != null)
+                Baxi1.Close();
+            if (Baxi2 != null)
+                Baxi2.Close();
             Baxi1 = new Interop.BaxiLib.BaxiCtrl();
             Baxi2 = new Interop.BaxiLib.BaxiCtrl();
 
