@@ -1262,79 +1262,87 @@ namespace BaxiTestGUI
                 }
 
                 // Properties with no case here fall to default and are silently ignored.
-                switch (selectedProperty)
+                try
                 {
-                    case FormProperties.Properties.LogFilePrefix:
-                        Baxi.LogFilePrefix = newValue;
-                        break;
-                    case FormProperties.Properties.LogFilePath:
-                        Baxi.LogFilePath = newValue;
-                        break;
-                    case FormProperties.Properties.HostIpAddress:
-                        Baxi.HostIpAddress = newValue;
-                        break;
-                    case FormProperties.Properties.msgRouterIpAddress:
-                        Baxi.MsgRouterIpAddress = newValue;
-                        break;
-                    case FormProperties.Properties.VendorVersion:
-                        Baxi.VendorVersion = newValue;
-                        break;
-                    case FormProperties.Properties.VendorInfo:
-                        Baxi.VendorInfo = newValue;
-                        break;
-                    case FormProperties.Properties.VendorInfoExtended:
-                        Baxi.VendorInfoExtended = newValue;
-                        break;
-                    case FormProperties.Properties.OperID:
-                        Baxi.OperID = newValue;
-                        break;
-                    case FormProperties.Properties.BaudRate:
-                        // Int32.Parse throws on text that is not a number.
-                        Baxi.BaudRate = Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.HostPort:
-                        Baxi.HostPort = Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.TraceLevel:
-                        // The cast to short keeps only the low 16 bits. For example, 70000 becomes
-                        // 4464 with no error.
-                        Baxi.TraceLevel = (short)Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.ComPort:
-                        Baxi.CommPort = (short)Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.msgRouterOn:
-                        Baxi.MsgRouterOn = (short)Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.msgRouterPort:
-                        Baxi.MsgRouterPort = (short)Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.IndicateEotTransaction:
-                        Baxi.IndicateEotTransaction = (short)Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.CutterSupport:
-                        Baxi.CutterSupport = (short)Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.PrinterWidth:
-                        Baxi.PrinterWidth = (short)Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.DisplayWidth:
-                        Baxi.DisplayWidth = (short)Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.EventVersion:
-                        Baxi.EventVersion = (short)Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.AutoGetCustomerInfo:
-                        Baxi.AutoGetCustomerInfo = (short)Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.TerminalReady:
-                        Baxi.TerminalReady = (short)Int32.Parse(newValue.ToString());
-                        break;
-                    case FormProperties.Properties.UseExtendedLocalMode:
-                        Baxi.UseExtendedLocalMode = (short)Int32.Parse(newValue.ToString());
-                        break;
-                    default:
-                        break;
+                    switch (selectedProperty)
+                    {
+                        case FormProperties.Properties.LogFilePrefix:
+                            Baxi.LogFilePrefix = newValue;
+                            break;
+                        case FormProperties.Properties.LogFilePath:
+                            Baxi.LogFilePath = newValue;
+                            break;
+                        case FormProperties.Properties.HostIpAddress:
+                            Baxi.HostIpAddress = newValue;
+                            break;
+                        case FormProperties.Properties.msgRouterIpAddress:
+                            Baxi.MsgRouterIpAddress = newValue;
+                            break;
+                        case FormProperties.Properties.VendorVersion:
+                            Baxi.VendorVersion = newValue;
+                            break;
+                        case FormProperties.Properties.VendorInfo:
+                            Baxi.VendorInfo = newValue;
+                            break;
+                        case FormProperties.Properties.VendorInfoExtended:
+                            Baxi.VendorInfoExtended = newValue;
+                            break;
+                        case FormProperties.Properties.OperID:
+                            Baxi.OperID = newValue;
+                            break;
+                        case FormProperties.Properties.BaudRate:
+                            // Int32.Parse throws on text that is not a number.
+                            Baxi.BaudRate = Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.HostPort:
+                            Baxi.HostPort = Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.TraceLevel:
+                            // The cast to short keeps only the low 16 bits. For example, 70000 becomes
+                            // 4464 with no error.
+                            Baxi.TraceLevel = (short)Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.ComPort:
+                            Baxi.CommPort = (short)Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.msgRouterOn:
+                            Baxi.MsgRouterOn = (short)Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.msgRouterPort:
+                            Baxi.MsgRouterPort = (short)Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.IndicateEotTransaction:
+                            Baxi.IndicateEotTransaction = (short)Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.CutterSupport:
+                            Baxi.CutterSupport = (short)Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.PrinterWidth:
+                            Baxi.PrinterWidth = (short)Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.DisplayWidth:
+                            Baxi.DisplayWidth = (short)Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.EventVersion:
+                            Baxi.EventVersion = (short)Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.AutoGetCustomerInfo:
+                            Baxi.AutoGetCustomerInfo = (short)Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.TerminalReady:
+                            Baxi.TerminalReady = (short)Int32.Parse(newValue.ToString());
+                            break;
+                        case FormProperties.Properties.UseExtendedLocalMode:
+                            Baxi.UseExtendedLocalMode = (short)Int32.Parse(newValue.ToString());
+                            break;
+                        default:
+                            break;
+                    }
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
+                {
+                    // Text that is not a number, or too large, sets nothing and is told in the Result box.
+                    textBoxResult.Text = ex.Message;
                 }
             }
         }
