@@ -966,7 +966,7 @@ namespace BaxiTestGUI
             if (isTestAcsReversalBusyOn)
             {
                 isTestAcsReversalBusyOn = false;
-                ((Interop.BaxiLib.IBaxiCtrl)Baxi).Reversal(quickAmount, System.Reflection.Missing.Value);
+                Baxi.Reversal(quickAmount, System.Reflection.Missing.Value);
             }
         }
 
@@ -1000,7 +1000,7 @@ namespace BaxiTestGUI
             
             if(formAdmin.ShowDialog(this) ==  DialogResult.OK)
             {
-                ((Interop.BaxiLib.IBaxiCtrl)Baxi).Administration(formAdmin.GetAdmCode(), formAdmin.GetOperID());
+                Baxi.Administration(formAdmin.GetAdmCode(), formAdmin.GetOperID());
             }
         }
 
@@ -1031,13 +1031,13 @@ namespace BaxiTestGUI
                     // Follow-up purchase for the "Enc. card + TA" button. The flag is cleared
                     // before the call, so only one purchase starts per request. The amount is
                     // taken from quickAmount after the increment, not from the dialog.
-                    int result = ((Interop.BaxiLib.IBaxiCtrl)Baxi).TransferAmount((object)(formTransferAmount.GetType1Code()),
-                                                                            formTransferAmount.GetOperID(),
-                                                                            quickAmount,
-                                                                            formTransferAmount.GetAmount2(),
-                                                                            formTransferAmount.GetAmount3(),
-                                                                            formTransferAmount.GetArticleDetails(),
-                                                                            formTransferAmount.GetData());
+                    int result = Baxi.TransferAmount(formTransferAmount.GetType1Code(),
+                                                     formTransferAmount.GetOperID(),
+                                                     quickAmount,
+                                                     formTransferAmount.GetAmount2(),
+                                                     formTransferAmount.GetAmount3(),
+                                                     formTransferAmount.GetArticleDetails(),
+                                                     formTransferAmount.GetData());
 
                     textBoxResult.Text = result.ToString();
                 }
@@ -1056,7 +1056,7 @@ namespace BaxiTestGUI
                 {
                     IsTAAfterEncryptedCardData = false;
                     quickAmount++;
-                    int result = Baxi.TransferAmount((object)(formTransferAmount.GetType1Code()),
+                    int result = Baxi.TransferAmount(formTransferAmount.GetType1Code(),
                                                      formTransferAmount.GetOperID(),
                                                      quickAmount,
                                                      formTransferAmount.GetAmount2(),
@@ -1134,7 +1134,7 @@ namespace BaxiTestGUI
         private void sendDeviceAttributesToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
             int result = 0;
-            result = ((Interop.BaxiLib.IBaxiCtrl)Baxi).DeviceAttribute(0, "");
+            result = Baxi.DeviceAttribute(0, "");
             textBoxResult.Text = (result).ToString();
         }
 
@@ -1144,7 +1144,7 @@ namespace BaxiTestGUI
 
             // 12594 is the same administration code used by Cancel Spam and the collision tests. A
             // 0 result copies LastError into the property text box.
-            Result = ((Interop.BaxiLib.IBaxiCtrl)Baxi).Administration(12594, formAdmin.GetOperID());
+            Result = Baxi.Administration(12594, formAdmin.GetOperID());
             textBoxResult.Text = (Result).ToString();
             if (Result == 0)
                       textBoxGetProperty.Text = Baxi.LastError.ToString();
@@ -1177,19 +1177,19 @@ namespace BaxiTestGUI
             quickAmount = quickAmount + 1;
             // Uses the type and operator ID from the transfer dialog even though the dialog is not
             // shown. They come from whatever values that form holds.
-            int Result = ((Interop.BaxiLib.IBaxiCtrl)Baxi).TransferAmount((object)(formTransferAmount.GetType1Code()),
-                                                                            formTransferAmount.GetOperID(),
-                                                                            quickAmount,
-                                                                            0,
-                                                                            0,
-                                                                            "",
-                                                                            "");
+            int Result = Baxi.TransferAmount(formTransferAmount.GetType1Code(),
+                                             formTransferAmount.GetOperID(),
+                                             quickAmount,
+                                             0,
+                                             0,
+                                             "",
+                                             "");
             this.textBoxResult.Text = (Result).ToString();
         }
 
         private void button_AdmReady_Click(object sender, EventArgs e)
         {
-            ((Interop.BaxiLib.IBaxiCtrl)Baxi).Administration(12593, formAdmin.GetOperID());
+            Baxi.Administration(12593, formAdmin.GetOperID());
         }
 
         private void button_GetEncryptedCardData_Click(object sender, EventArgs e)
@@ -1241,7 +1241,7 @@ namespace BaxiTestGUI
 
         private void returnOfGoodsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ((Interop.BaxiLib.IBaxiCtrl)Baxi).Return(quickAmount++, "0001");
+            Baxi.Return(quickAmount++, "0001");
         }
 
         private void textBoxTransferCardData_TextChanged(object sender, EventArgs e)
@@ -1456,7 +1456,7 @@ namespace BaxiTestGUI
             // to test back-to-back requests.
             for (int i = 0; i < 5; i++)
             {
-                ((Interop.BaxiLib.IBaxiCtrl)Baxi).Administration(12594, formAdmin.GetOperID());
+                Baxi.Administration(12594, formAdmin.GetOperID());
             }
         }
 
@@ -1553,7 +1553,7 @@ namespace BaxiTestGUI
 
             // Passes null as the operator ID, unlike the Adm Avbryt button, which passes the admin
             // dialog's operator ID.
-            int Result = ((Interop.BaxiLib.IBaxiCtrl)Baxi).Administration(12594, null);
+            int Result = Baxi.Administration(12594, null);
             textBoxResult.Text = (Result).ToString();
          }
 
@@ -1564,7 +1564,7 @@ namespace BaxiTestGUI
             // later point in the exchange.
             System.Threading.Thread.Sleep(250);
 
-            int Result = ((Interop.BaxiLib.IBaxiCtrl)Baxi).Administration(12594, null);
+            int Result = Baxi.Administration(12594, null);
             textBoxResult.Text = (Result).ToString();
         }
 
