@@ -1112,11 +1112,9 @@ namespace BaxiTestGUI
                 // unchanged vendor data.
                 if (formDeviceAttributes.dataHasChanged())
                 {
-                    String VendorVersion = formDeviceAttributes.getVendorVersion();
-                    Baxi.VendorVersion = VendorVersion;
+                    Baxi.VendorVersion = formDeviceAttributes.getVendorVersion();
 
-                    String VendorInfo = formDeviceAttributes.getIdNo();
-                    Baxi.VendorInfo = VendorInfo;
+                    Baxi.VendorInfo = formDeviceAttributes.getIdNo();
 
                     // ECR_Cutter takes 1 or 0 from the checkbox state.
                     if (formDeviceAttributes.getECRCutterChecked())
@@ -1133,18 +1131,15 @@ namespace BaxiTestGUI
 
         private void sendDeviceAttributesToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
-            int result = 0;
-            result = Baxi.DeviceAttribute(0, "");
+            int result = Baxi.DeviceAttribute(0, "");
             textBoxResult.Text = (result).ToString();
         }
 
         private void buttonAdmAvbryt_Click(object sender, EventArgs e)
         {
-            int Result = 0;
-
             // 12594 is the same administration code used by Cancel Spam and the collision tests. A
             // 0 result copies LastError into the property text box.
-            Result = Baxi.Administration(12594, formAdmin.GetOperID());
+            int Result = Baxi.Administration(12594, formAdmin.GetOperID());
             textBoxResult.Text = (Result).ToString();
             if (Result == 0)
                       textBoxGetProperty.Text = Baxi.LastError.ToString();
@@ -1155,8 +1150,8 @@ namespace BaxiTestGUI
             if (formSetMsgRouterParams.ShowDialog(this) == DialogResult.OK)
             {
                 Baxi.MsgRouterOn = formSetMsgRouterParams.getMsgRouterOn();
-                Baxi.MsgRouterIpAddress = formSetMsgRouterParams.getMsgRouterIpAddress(); ;
-                Baxi.MsgRouterPort = formSetMsgRouterParams.getMsgRouterPort(); ;
+                Baxi.MsgRouterIpAddress = formSetMsgRouterParams.getMsgRouterIpAddress();
+                Baxi.MsgRouterPort = formSetMsgRouterParams.getMsgRouterPort();
             }
         }
 
@@ -1462,12 +1457,12 @@ namespace BaxiTestGUI
 
         private void button_StartBIBMode_Click(object sender, EventArgs e)
         {
-            int result = Baxi.BiBAdministration(12595, "123456");
+            Baxi.BiBAdministration(12595, "123456");
         }
 
         private void button_StopBIBMode_Click(object sender, EventArgs e)
         {
-            int result = Baxi.BiBAdministration(12596, "123456");
+            Baxi.BiBAdministration(12596, "123456");
         }
 
         private void button_DoubleTerm_Click(object sender, EventArgs e)
