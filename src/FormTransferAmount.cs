@@ -126,20 +126,17 @@ namespace BaxiTestGUI
 			// Reads the first two characters of the selected item as a hex byte, so "3B Topup"
 			// gives 0x3B. Text shorter than two characters makes Substring throw, and non-hex text
 			// makes Convert.ToByte throw.
-			byte returnValue = Convert.ToByte(comboBoxType1.Text.ToString().Substring(0,2),16);
-			return returnValue;
+			return Convert.ToByte(comboBoxType1.Text.ToString().Substring(0,2),16);
 		}
 
 		public byte GetType2Code()
 		{
-			byte returnValue = Convert.ToByte(comboBoxType2.Text.ToString().Substring(0,2),16);
-			return returnValue;
+			return Convert.ToByte(comboBoxType2.Text.ToString().Substring(0,2),16);
 		}
 
 		public byte GetType3Code()
 		{
-			byte returnValue = Convert.ToByte(comboBoxType3.Text.ToString().Substring(0,2),16);
-			return returnValue;
+			return Convert.ToByte(comboBoxType3.Text.ToString().Substring(0,2),16);
 		}
 
 		public string GetArticleDetails()
@@ -538,9 +535,7 @@ namespace BaxiTestGUI
 			char separator1E_Char = (char)30;
 			string separator1E_String = separator1E_Char.ToString();
 
-            int temp = sb.Length;
-
-			sb.Insert(temp, separator1E_String); 
+			sb.Insert(sb.Length, separator1E_String); 
 			textBoxTopupDetails.Text = sb.ToString();
 
 			// lets scrollt till the end!
@@ -612,9 +607,7 @@ namespace BaxiTestGUI
 			char separator1D_Char = (char)29;
 			string separator1D_String = separator1D_Char.ToString();
 
-			int temp = sb.Length;
-
-			sb.Insert(temp, separator1D_String); 
+			sb.Insert(sb.Length, separator1D_String); 
 			textBoxTopupDetails.Text = sb.ToString();
 
 			// lets scrollt till the end!
