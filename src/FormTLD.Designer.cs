@@ -32,7 +32,7 @@ namespace BaxiTestGUI
             this.checkBoxCommand = new System.Windows.Forms.CheckBox();
             this.buttonCheckHostConnect = new System.Windows.Forms.Button();
             this.buttonOk = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonCancel = new System.Windows.Forms.Button();
             this.textBoxTLD = new System.Windows.Forms.TextBox();
             this.buttonECRinfo = new System.Windows.Forms.Button();
             this.buttonPSPcommand = new System.Windows.Forms.Button();
@@ -82,15 +82,15 @@ namespace BaxiTestGUI
             this.buttonOk.Text = "OK";
             this.buttonOk.UseVisualStyleBackColor = true;
             // 
-            // button1
+            // buttonCancel
             // 
-            this.button1.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.button1.Location = new System.Drawing.Point(145, 308);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(78, 26);
-            this.button1.TabIndex = 6;
-            this.button1.Text = "Cancel";
-            this.button1.UseVisualStyleBackColor = true;
+            this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.buttonCancel.Location = new System.Drawing.Point(145, 308);
+            this.buttonCancel.Name = "buttonCancel";
+            this.buttonCancel.Size = new System.Drawing.Size(78, 26);
+            this.buttonCancel.TabIndex = 6;
+            this.buttonCancel.Text = "Cancel";
+            this.buttonCancel.UseVisualStyleBackColor = true;
             // 
             // textBoxTLD
             // 
@@ -160,7 +160,7 @@ namespace BaxiTestGUI
             this.Controls.Add(this.buttonPSPcommand);
             this.Controls.Add(this.buttonECRinfo);
             this.Controls.Add(this.textBoxTLD);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.buttonCancel);
             this.Controls.Add(this.buttonOk);
             this.Controls.Add(this.buttonCheckHostConnect);
             this.Controls.Add(this.checkBoxCommand);
@@ -178,7 +178,7 @@ namespace BaxiTestGUI
         private System.Windows.Forms.CheckBox checkBoxCommand;
         private System.Windows.Forms.Button buttonCheckHostConnect;
         private System.Windows.Forms.Button buttonOk;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button buttonCancel;
         private System.Windows.Forms.TextBox textBoxTLD;
         private System.Windows.Forms.Button buttonECRinfo;
         private System.Windows.Forms.Button buttonPSPcommand;

@@ -35,8 +35,7 @@ namespace BaxiTestGUI
             {
                 cCmd = "1920000000";
             }
-            string cData = cCmd + textBoxTLD.Text;
-            return cData;
+            return cCmd + textBoxTLD.Text;
         }
         /// <summary>
         /// The language button and the request-only buttons are always in opposite states.
