@@ -150,11 +150,11 @@ namespace BaxiTestGUI
 		}
 		private void FormSendData_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			// Enter presses OK and Escape (27) presses Cancel. KeyPreview must stay on for this
+			// Enter presses OK and Escape presses Cancel. KeyPreview must stay on for this
 			// handler to see the keys first.
 			if(e.KeyChar == '\r')
 				buttonOK.PerformClick();
-			else if (e.KeyChar == (char)27)
+			else if (e.KeyChar == (char)Keys.Escape)
 				buttonCancel.PerformClick();
 		}
 

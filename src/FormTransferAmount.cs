@@ -573,11 +573,11 @@ namespace BaxiTestGUI
 
 		private void FormTransferAmount_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-            // KeyPreview lets the form see keys first. Enter presses OK and Escape (27) presses
+            // KeyPreview lets the form see keys first. Enter presses OK and Escape presses
             // Cancel. Both buttons carry a DialogResult, so either one closes the dialog.
             if(e.KeyChar == '\r')
 				buttonOK.PerformClick();
-			else if (e.KeyChar == (char)27)
+			else if (e.KeyChar == (char)Keys.Escape)
 				buttonCancel.PerformClick();
 		}
 
