@@ -39,7 +39,7 @@ namespace BaxiTestGUI
 		private System.Windows.Forms.Button buttonSendData;
 		private System.Windows.Forms.MenuStrip menuStripMain;
 		private System.Windows.Forms.StatusStrip statusStrip1;
-		private System.Windows.Forms.ToolStripMenuItem manualCardDataToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem propertiesToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem deviceAttributesToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem sendDeviceAttributesToolStripMenuItem;
 		private System.Windows.Forms.Button buttonAdmAvbryt;
@@ -199,7 +199,7 @@ namespace BaxiTestGUI
             this.textBoxGetProperty = new System.Windows.Forms.TextBox();
             this.buttonGetProperty = new System.Windows.Forms.Button();
             this.menuStripMain = new System.Windows.Forms.MenuStrip();
-            this.manualCardDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.propertiesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.setManualCardDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deviceAttributesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.sendDeviceAttributesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -603,7 +603,7 @@ namespace BaxiTestGUI
             // menuStripMain
             // 
             this.menuStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.manualCardDataToolStripMenuItem,
+            this.propertiesToolStripMenuItem,
             this.legacyFunctionsToolStripMenuItem});
             this.menuStripMain.Location = new System.Drawing.Point(0, 0);
             this.menuStripMain.Name = "menuStripMain";
@@ -611,9 +611,9 @@ namespace BaxiTestGUI
             this.menuStripMain.TabIndex = 17;
             this.menuStripMain.Text = "menuStrip1";
             // 
-            // manualCardDataToolStripMenuItem
+            // propertiesToolStripMenuItem
             // 
-            this.manualCardDataToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.propertiesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.setManualCardDataToolStripMenuItem,
             this.deviceAttributesToolStripMenuItem,
             this.sendDeviceAttributesToolStripMenuItem,
@@ -622,9 +622,9 @@ namespace BaxiTestGUI
             this.setDefaultPropertiesToolStripMenuItem,
             this.readPropertiesToolStripMenuItem,
             this.readRPropertiesToolStripMenuItem});
-            this.manualCardDataToolStripMenuItem.Name = "manualCardDataToolStripMenuItem";
-            this.manualCardDataToolStripMenuItem.Size = new System.Drawing.Size(72, 20);
-            this.manualCardDataToolStripMenuItem.Text = "Properties";
+            this.propertiesToolStripMenuItem.Name = "propertiesToolStripMenuItem";
+            this.propertiesToolStripMenuItem.Size = new System.Drawing.Size(72, 20);
+            this.propertiesToolStripMenuItem.Text = "Properties";
             // 
             // setManualCardDataToolStripMenuItem
             // 
@@ -645,7 +645,7 @@ namespace BaxiTestGUI
             this.sendDeviceAttributesToolStripMenuItem.Name = "sendDeviceAttributesToolStripMenuItem";
             this.sendDeviceAttributesToolStripMenuItem.Size = new System.Drawing.Size(193, 22);
             this.sendDeviceAttributesToolStripMenuItem.Text = "Send Device Attributes";
-            this.sendDeviceAttributesToolStripMenuItem.Click += new System.EventHandler(this.sendDeviceAttributesToolStripMenuItem_Click_1);
+            this.sendDeviceAttributesToolStripMenuItem.Click += new System.EventHandler(this.sendDeviceAttributesToolStripMenuItem_Click);
             // 
             // setMsgRouterParamsToolStripMenuItem
             // 
@@ -1129,7 +1129,7 @@ namespace BaxiTestGUI
             }
         }
 
-        private void sendDeviceAttributesToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void sendDeviceAttributesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int result = Baxi.DeviceAttribute(0, "");
             textBoxResult.Text = (result).ToString();
